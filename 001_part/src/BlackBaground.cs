@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Loads build-index scene level from Update once the check on time passes.
+/// </summary>
+[System.Serializable]
+public class BlackBaground : MonoBehaviour {
+	
+	
+	public int level;
+	public float rateTime;
+	float time;
+
+	/// <summary>
+	/// Records the time at scene start.
+	/// </summary>
+	public  void Start () {
+		time = Time.time;
+	}
+	
+	public  void Update () {
+		if(time <= rateTime) return;
+		Application.LoadLevel(level);
+	}
+}

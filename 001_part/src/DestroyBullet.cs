@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes this bullet when it enters a Ground trigger.
+/// </summary>
+[System.Serializable]
+public class DestroyBullet : MonoBehaviour {
+	
+	
+	public  void OnTriggerEnter2D (Collider2D other) {
+		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Ground")
+		{
+			UnityEngine.Object.Destroy(((Component)this).gameObject);
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves left at Speed units per second once TrigGoPlancton enables it.
+/// </summary>
+[System.Serializable]
+public class PlanctonGo : MonoBehaviour {
+	
+	
+	public float Speed;
+	public  void Start () {
+	}
+	
+	public  void Update () {
+		((Component)this).transform.Translate(-Speed*Time.deltaTime,0,0);
+	}
+}

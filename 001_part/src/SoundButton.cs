@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SoundButton : MonoBehaviour {
+	
+	
+	public GameObject Texture1;
+	public GameObject Texture2;
+	public AudioSource d;
+	public AudioSource SettingSound;
+	/// <summary>
+	/// On release over this texture, swaps the icon, plays d and stops both the settings sound and
+	/// the persistent music.
+	/// </summary>
+	public  void Update () {
+		int i = 0;
+		while (i<Input.touchCount) {
+			if(((GUIElement)((Component)this).GetComponent(typeof(GUITexture)) as GUITexture).HitTest(Input.GetTouch(i).position))
+			{
+				if(Input.GetTouch(i).phase==TouchPhase.Ended)
+				{
+					Texture1.SetActive(false);
+					Texture2.SetActive(true);
+					((Component)d).GetComponent<AudioSource>().Play();
+					((Component)SettingSound).GetComponent<AudioSource>().Stop();
+					// Requires the SoundGame singleton to exist, for example from an earlier
+					// scene.
+					SoundGame.control.e.GetComponent<AudioSource>().Stop();
+				}
+			}
+			++i;
+		}
+	}
+}
