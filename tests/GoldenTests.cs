@@ -6,21 +6,19 @@ using Xunit;
 public class GoldenTests {
 	[Fact]
 	public void PlayerTakesTheCoinAndOtherCollidersChangeNothing() {
-		GameObject player = new GameObject { tag = "Player" };
-		Score score = player.AddComponent<Score>();
-		AudioSource sound = new GameObject().AddComponent<AudioSource>();
-		Golden coin = new GameObject().AddComponent<Golden>();
-		coin.Player = player;
-		coin.Sound = sound;
+		Score score = Host.Add<Score>("Player");
+		Golden coin = Host.Add<Golden>();
+		coin.Player = score.gameObject;
+		coin.Sound = Host.Add<AudioSource>();
 
-		coin.OnTriggerEnter2D(new GameObject { tag = "Ground" }.AddComponent<Collider2D>());
+		coin.OnTriggerEnter2D(Host.Add<Collider2D>("Ground"));
 		Assert.Equal(0, score.score);
-		Assert.False(sound.isPlaying);
+		Assert.False(coin.Sound.isPlaying);
 		Assert.True(coin != null);
 
-		coin.OnTriggerEnter2D(player.AddComponent<Collider2D>());
+		coin.OnTriggerEnter2D(score.gameObject.AddComponent<Collider2D>());
 		Assert.Equal(1, score.score);
-		Assert.True(sound.isPlaying);
+		Assert.True(coin.Sound.isPlaying);
 		Assert.True(coin == null);
 	}
 }
