@@ -155,7 +155,6 @@ namespace UnityEngine {
 		public static Touch[] current = new Touch[0];
 		public static KeyCode? keyDown;
 
-		public static Touch[] touches { get { return current; } }
 		public static int touchCount { get { return current.Length; } }
 		public static Touch GetTouch(int index) { return current[index]; }
 		public static bool GetKeyDown(KeyCode key) { return keyDown == key; }

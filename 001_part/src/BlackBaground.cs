@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Loads build-index scene level from Update once the check on time passes.
+/// Loads build-index scene level from Update once rateTime seconds have passed since the start.
 /// </summary>
 [System.Serializable]
 public class BlackBaground : MonoBehaviour {
@@ -19,7 +19,7 @@ public class BlackBaground : MonoBehaviour {
 	}
 	
 	public  void Update () {
-		if(time <= rateTime) return;
+		if(Time.time-time <= rateTime) return;
 		Application.LoadLevel(level);
 	}
 }

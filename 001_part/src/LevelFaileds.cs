@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Failure screen holder that is enabled by the hazard scripts. Update is empty.
+/// Failure screen holder that is enabled by the hazard scripts: freezes the player, shows GameOver
+/// and loads Level once rateTime seconds have passed.
 /// </summary>
 [System.Serializable]
 public class LevelFaileds : MonoBehaviour {
@@ -18,6 +19,15 @@ public class LevelFaileds : MonoBehaviour {
 	public int rateTime;
 	public AudioSource Sound;
 	float TimeRate;
+	public  void Start () {
+		((Character)Player.GetComponent(typeof(Character))).enabled=false;
+		GameOver.SetActive(true);
+		((Component)Sound).GetComponent<AudioSource>().Play();
+		TimeRate=Time.time+rateTime;
+	}
+	
 	public  void Update () {
+		if(Time.time<=TimeRate) return;
+		Application.LoadLevel(Level);
 	}
 }

@@ -8,13 +8,14 @@ public class TimeSpongeAnim : MonoBehaviour {
 	public int rateTime;
 	public GameObject Sponge;
 	public  void Start () {
+		time=Time.time+rateTime;
 	}
 	
 	/// <summary>
-	/// Enables Sponge's Animator based on the time check and then changes rateTime.
+	/// Enables Sponge's Animator once rateTime seconds have passed since Start, and then changes
+	/// rateTime.
 	/// </summary>
 	public  void Update () {
-		time=Time.time+rateTime;
 		if(!(Time.time<=time))
 		{
 			((Animator)Sponge.GetComponent(typeof(Animator))).enabled=true;

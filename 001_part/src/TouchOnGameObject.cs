@@ -7,8 +7,8 @@ public class TouchOnGameObject : MonoBehaviour {
 	
 	public int level;
 	public  void Update () {
-		// Uses Boo runtime equality between the touch array and 1.
-		if(RuntimeServices.EqualityOperator(Input.touches, 1))
+		// Uses Boo runtime equality between the touch count and 1.
+		if(RuntimeServices.EqualityOperator(Input.touchCount, 1))
 		{
 			int i = 0;
 			while (i<Input.touchCount) {
