@@ -15,7 +15,7 @@ static class Host {
 	}
 
 	public static Touch Touch(TouchPhase phase, float x = 5, float y = 5) {
-		return new Touch { phase = phase, position = new UnityEngine.Vector2(x, y) };
+		return new Touch { phase = phase, position = new Vector2(x, y) };
 	}
 
 	public static void Frame(float time, params Touch[] touches) {
