@@ -49,7 +49,7 @@ namespace UnityEngine {
 	}
 
 	public class GameObject : Object {
-		static readonly List<GameObject> scene = new List<GameObject>();
+		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
 		internal bool keep;
 		public string tag;
@@ -116,6 +116,7 @@ namespace UnityEngine {
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 	}
 
 	public struct Vector3 {
@@ -192,7 +193,35 @@ namespace UnityEngine {
 		public void AddForce(Vector2 force) { totalForce = totalForce + force; }
 	}
 
-	public class Collider2D : Behaviour { }
+	public class Collider2D : Behaviour {
+		// The collider is taken as a box of this size around its object's position.
+		public Vector2 size = new Vector2(1, 1);
+
+		public bool OverlapPoint(Vector2 point) {
+			Vector3 center = transform.position;
+			return Math.Abs(point.x - center.x) <= size.x / 2 && Math.Abs(point.y - center.y) <= size.y / 2;
+		}
+	}
+
+	// An orthographic camera looking down the z axis, pixelWidth by pixelHeight pixels on screen.
+	public class Camera : Behaviour {
+		public float orthographicSize = 5;
+		public int pixelWidth, pixelHeight;
+
+		// The first camera on a live object tagged MainCamera.
+		public static Camera main {
+			get {
+				GameObject go = GameObject.scene.Find(g => g != null && g.tag == "MainCamera" && g.GetComponent<Camera>() != null);
+				return go == null ? null : go.GetComponent<Camera>();
+			}
+		}
+
+		public Vector3 ScreenToWorldPoint(Vector3 position) {
+			float unit = 2 * orthographicSize / pixelHeight;
+			Vector3 center = transform.position;
+			return new Vector3(center.x + (position.x - pixelWidth / 2f) * unit, center.y + (position.y - pixelHeight / 2f) * unit, center.z + position.z);
+		}
+	}
 
 	public class Collision2D {
 		public GameObject gameObject;

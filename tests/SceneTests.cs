@@ -66,14 +66,17 @@ public class SceneTests {
 
 	[Fact]
 	public void TapOnTheObjectLoadsItsLevel() {
+		Camera camera = Host.Add<Camera>("MainCamera");
+		camera.pixelWidth = camera.pixelHeight = 100;
 		TouchOnGameObject target = Host.Add<TouchOnGameObject>();
+		target.gameObject.AddComponent<Collider2D>();
 		target.transform.position = new Vector3(3, 4, 0);
 		target.level = 6;
 		Application.loadedLevel = null;
-		Host.Frame(1, Host.Touch(TouchPhase.Began));
+		Host.Frame(1, Host.Touch(TouchPhase.Began, 3, 4));
 		target.Update();
 		Assert.Null(Application.loadedLevel);
-		Host.Frame(1, Host.Touch(TouchPhase.Began, 3, 4));
+		Host.Frame(1, Host.Touch(TouchPhase.Began, 82, 88));
 		target.Update();
 		Assert.Equal(6, Application.loadedLevel);
 	}

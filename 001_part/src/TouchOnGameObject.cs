@@ -12,16 +12,13 @@ public class TouchOnGameObject : MonoBehaviour {
 		{
 			int i = 0;
 			while (i<Input.touchCount) {
-				// Requires exact float equality between the screen-space touch position and the
-				// world position.
-				if(Input.GetTouch(i).position.x==((Component)this).gameObject.transform.position.x)
+				// The touch's screen position is taken into the world and must fall on this object's
+				// collider.
+				if(((Collider2D)((Component)this).GetComponent(typeof(Collider2D))).OverlapPoint(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position)))
 				{
-					if(Input.GetTouch(i).position.y==((Component)this).gameObject.transform.position.y)
+					if(Input.GetTouch(i).phase==TouchPhase.Began)
 					{
-						if(Input.GetTouch(i).phase==TouchPhase.Began)
-						{
-							Application.LoadLevel(level);
-						}
+						Application.LoadLevel(level);
 					}
 				}
 				++i;
