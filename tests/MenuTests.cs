@@ -99,6 +99,7 @@ public class MenuTests {
 	[Fact]
 	public void MusicAndKeptObjectsOutliveALoad() {
 		SoundGame.control = null;
+		Host.Frame(1);
 		SoundGame first = Host.Add<SoundGame>(), second = Host.Add<SoundGame>();
 		first.Awake();
 		second.Awake();
@@ -106,10 +107,9 @@ public class MenuTests {
 		DontDestroy kept = Host.Add<DontDestroy>();
 		kept.Awake();
 		GameObject other = new GameObject();
-		Host.Frame(1);
 		Application.LoadLevel(1);
-		Assert.True(first != null && second != null && kept != null);
-		Assert.True(other == null);
+		Assert.True(first != null && kept != null);
+		Assert.True(second == null && other == null);
 
 		first.e = new GameObject();
 		first.Start();

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Persistent music holder. The first instance becomes the shared control.
+/// Persistent music holder. The first instance becomes the shared control; later ones are destroyed.
 /// </summary>
 [System.Serializable]
 public class SoundGame : MonoBehaviour {
@@ -11,8 +11,13 @@ public class SoundGame : MonoBehaviour {
 	public GameObject e;
 	public bool StopSound;
 	public  void Awake () {
-		// Later instances do not replace control but still persist.
+		// A later instance, such as the one in a reloaded scene, is destroyed so only control plays.
 		if(control==null) control=this;
+		else
+		{
+			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			return;
+		}
 		UnityEngine.Object.DontDestroyOnLoad(((Component)this).gameObject);
 	}
 	
