@@ -31,7 +31,7 @@ public class ObjectTests {
 		Rigidbody2D rocket = (Rigidbody2D)typeof(ShootBooton).GetField("rocketInstatiate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gun);
 		Assert.NotSame(gun.rocketPrefab, rocket);
 		Assert.Equal(new Vector3(1, 2, 0), rocket.transform.position);
-		Assert.Equal(new Vector2(5, 0), rocket.totalForce);
+		Assert.Equal(new Vector2(10, 0), rocket.totalForce);
 
 		rocket.GetComponent<DestroyBullet>().OnTriggerEnter2D(Host.Add<Collider2D>("Player"));
 		Assert.True(rocket != null);

@@ -23,7 +23,6 @@ public class ShootBooton : MonoBehaviour {
 	/// </summary>
 	public  void Shoot () {
 		this.rocketInstatiate=((Rigidbody2D)(UnityEngine.Object.Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation)));
-		// Force is scaled by the frame's deltaTime, so launch strength varies with frame rate.
-		this.rocketInstatiate.AddForce(barrelEnd.right*speedShoot*Time.deltaTime);
+		this.rocketInstatiate.AddForce(barrelEnd.right*speedShoot);
 	}
 }
