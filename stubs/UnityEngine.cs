@@ -130,6 +130,36 @@ namespace UnityEngine {
 		public float x, y, z, w;
 		public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
 
+		// The rotation as angles in degrees from 0 to 360, turned about z, then x, then y.
+		public Vector3 eulerAngles {
+			get {
+				double ex = Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1));
+				double ey = Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
+				double ez = Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+				return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
+			}
+			set { this = Turn(new Vector3(0, 1, 0), value.y) * Turn(new Vector3(1, 0, 0), value.x) * Turn(new Vector3(0, 0, 1), value.z); }
+		}
+
+		static float Degrees(double radians) {
+			float degrees = (float)(radians * 180 / Math.PI);
+			return degrees < 0 ? degrees + 360 : degrees;
+		}
+
+		static Quaternion Turn(Vector3 axis, float degrees) {
+			float s = (float)Math.Sin(degrees * Math.PI / 360);
+			return new Quaternion { x = axis.x * s, y = axis.y * s, z = axis.z * s, w = (float)Math.Cos(degrees * Math.PI / 360) };
+		}
+
+		public static Quaternion operator *(Quaternion a, Quaternion b) {
+			return new Quaternion {
+				x = a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				y = a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
+				z = a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
+				w = a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z
+			};
+		}
+
 		// Rotates v: v + 2w(q x v) + 2 q x (q x v), for the vector part q.
 		public static Vector3 operator *(Quaternion q, Vector3 v) {
 			float tx = 2 * (q.y * v.z - q.z * v.y), ty = 2 * (q.z * v.x - q.x * v.z), tz = 2 * (q.x * v.y - q.y * v.x);

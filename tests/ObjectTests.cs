@@ -132,7 +132,7 @@ public class ObjectTests {
 		turn.OnTriggerEnter2D(Host.Add<Collider2D>("Player"));
 		Assert.Equal(0, melc.transform.rotation.y);
 		turn.OnTriggerEnter2D(melc);
-		Assert.Equal(180, melc.transform.rotation.y);
+		Assert.Equal(180, melc.transform.rotation.eulerAngles.y, 3);
 		turn.OnTriggerEnter2D(melc);
 		Assert.Equal(0, melc.transform.rotation.y);
 
@@ -142,6 +142,6 @@ public class ObjectTests {
 		set.OnTriggerEnter2D(Host.Add<Collider2D>("Player"));
 		Assert.Equal(0, set.Melc.transform.rotation.y);
 		set.OnTriggerEnter2D(melc);
-		Assert.Equal(90, set.Melc.transform.rotation.y);
+		Assert.Equal(90, set.Melc.transform.rotation.eulerAngles.y, 3);
 	}
 }

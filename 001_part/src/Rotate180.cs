@@ -7,7 +7,7 @@ public class Rotate180 : MonoBehaviour {
 	public GameObject melc;
 	public bool check;
 	/// <summary>
-	/// Each Melc pass writes the rotation's y component, alternating between 180 and 0 and flipping
+	/// Each Melc pass sets the rotation's y angle, alternating between 180 and 0 degrees and flipping
 	/// check each time.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
@@ -18,8 +18,7 @@ public class Rotate180 : MonoBehaviour {
 			{
 				int y=180;
 				Quaternion rotation=((Component)other).gameObject.transform.rotation;
-				// This sets a raw quaternion component, not an Euler angle.
-				rotation.y=y;
+				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
 				((Component)other).gameObject.transform.rotation=rotation;
 				check=false;
 			}
@@ -27,7 +26,7 @@ public class Rotate180 : MonoBehaviour {
 			{
 				int y=0;
 				Quaternion rotation=((Component)other).gameObject.transform.rotation;
-				rotation.y=y;
+				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
 				((Component)other).gameObject.transform.rotation=rotation;
 				check=true;
 			}

@@ -7,14 +7,14 @@ public class RotateMelc : MonoBehaviour {
 	public GameObject Melc;
 	public int rot;
 	/// <summary>
-	/// On Melc contact, sets the assigned Melc's raw quaternion y to rot.
+	/// On Melc contact, sets the assigned Melc's y angle to rot degrees.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
 		if(((Component)other).gameObject.tag=="Melc")
 		{
 			int y=rot;
 			Quaternion rotation=Melc.transform.rotation;
-			rotation.y=y;
+			rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
 			Melc.transform.rotation=rotation;
 		}
 	}
