@@ -9,9 +9,9 @@ public class BulletAdd : MonoBehaviour {
 	public GameObject Bullet;
 	public  void OnTriggerEnter2D (Collider2D other) {
 		// Only the player triggers this pickup; every other collider is ignored.
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag!="Player") return;
+		if(other.GetComponent(typeof(Collider2D)).tag!="Player") return;
 		
-		((Component)Sound).GetComponent<AudioSource>().Play();
+		Sound.GetComponent<AudioSource>().Play();
 		// Removes the Bullet object assigned in the inspector, which need not be this object.
 		UnityEngine.Object.Destroy(Bullet);
 	}

@@ -38,14 +38,14 @@ public class Character : MonoBehaviour {
 		stopPlayer=false;
 		moveCam=true;
 		stopCam=true;
-		anim=((Animator)(((Component)this).GetComponent(typeof(Animator))));
+		anim=((Animator)GetComponent(typeof(Animator)));
 	}
 	
 	public  void Update () {
 		bool isTrue = true;
 		if(move==isTrue)
 		{
-			((Component)this).transform.Translate(speed*Time.deltaTime,0,0);
+			transform.Translate(speed*Time.deltaTime,0,0);
 		}
 		ppx=Player.transform.position.x;
 		cpx=cam.transform.position.x;
@@ -99,10 +99,10 @@ public class Character : MonoBehaviour {
 					move=true;
 					stopPlayer=false;
 				}
-				((Component)this).GetComponent<Rigidbody2D>().velocity=((Component)this).transform.up*JumpDistance;
+				GetComponent<Rigidbody2D>().velocity=transform.up*JumpDistance;
 				jump=false;
 				Anim=false;
-				((Component)JumpSound).GetComponent<AudioSource>().Play();
+				JumpSound.GetComponent<AudioSource>().Play();
 			}
 			++i;
 		}
@@ -115,10 +115,10 @@ public class Character : MonoBehaviour {
 				move=true;
 				stopPlayer=false;
 			}
-			((Component)this).GetComponent<Rigidbody2D>().velocity=((Component)this).transform.up*JumpDistance;
+			GetComponent<Rigidbody2D>().velocity=transform.up*JumpDistance;
 			jump=false;
 			Anim=false;
-			((Component)JumpSound).GetComponent<AudioSource>().Play();
+			JumpSound.GetComponent<AudioSource>().Play();
 		}
 	}
 	

@@ -8,9 +8,9 @@ public class DestroyBullet : MonoBehaviour {
 	
 	
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Ground")
+		if(other.GetComponent(typeof(Collider2D)).tag=="Ground")
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 }

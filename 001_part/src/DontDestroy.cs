@@ -8,6 +8,6 @@ public class DontDestroy : MonoBehaviour {
 	/// Keeps this object alive across scene loads.
 	/// </summary>
 	public  void Awake () {
-		UnityEngine.Object.DontDestroyOnLoad(((Component)((Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 	}
 }

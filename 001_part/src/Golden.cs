@@ -13,11 +13,11 @@ public class Golden : MonoBehaviour {
 	public bool Visible;
 	public  void OnTriggerEnter2D (Collider2D col) {
 		// Only the player collects the coin.
-		if(((((Component)((Component)col).GetComponent(typeof(Collider2D)))) as Collider2D).tag!="Player") return;
+		if(col.GetComponent(typeof(Collider2D)).tag!="Player") return;
 		
 		((Score)Player.GetComponent(typeof(Score))).score=((Score)Player.GetComponent(typeof(Score))).score+1;
-		((Component)Sound).GetComponent<AudioSource>().Play();
+		Sound.GetComponent<AudioSource>().Play();
 		// Destroyed after scoring so it cannot be counted twice.
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 }

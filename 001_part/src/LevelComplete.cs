@@ -44,7 +44,7 @@ public class LevelComplete : MonoBehaviour {
 		Button8.SetActive(false);
 		((Character)Player.GetComponent(typeof(Character))).enabled=false;
 		this.Golden.SetActive(false);
-		((Component)Sound).GetComponent<AudioSource>().Play();
+		Sound.GetComponent<AudioSource>().Play();
 	}
 	
 	public  void Update () {

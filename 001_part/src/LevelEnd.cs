@@ -9,7 +9,7 @@ public class LevelEnd : MonoBehaviour {
 	/// Finish trigger: reaching it turns on the LevelComplete component.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Player")
+		if(other.GetComponent(typeof(Collider2D)).tag=="Player")
 		{
 			((LevelComplete)this.LevelComplet.GetComponent(typeof(LevelComplete))).enabled=true;
 		}

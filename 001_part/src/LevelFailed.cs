@@ -9,7 +9,7 @@ public class LevelFailed : MonoBehaviour {
 	/// Hazard trigger: contact with the player turns on LevelFaileds on LevelFailedScript.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Player")
+		if(other.GetComponent(typeof(Collider2D)).tag=="Player")
 		{
 			((LevelFaileds)this.LevelFailedScript.GetComponent(typeof(LevelFaileds))).enabled=true;
 		}

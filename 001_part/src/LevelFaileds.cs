@@ -22,7 +22,7 @@ public class LevelFaileds : MonoBehaviour {
 	public  void Start () {
 		((Character)Player.GetComponent(typeof(Character))).enabled=false;
 		GameOver.SetActive(true);
-		((Component)Sound).GetComponent<AudioSource>().Play();
+		Sound.GetComponent<AudioSource>().Play();
 		TimeRate=Time.time+rateTime;
 	}
 	

@@ -12,12 +12,12 @@ public class LoadLevel : MonoBehaviour {
 	public  void Update () {
 		int i = 0;
 		while (i<Input.touchCount) {
-			if(((GUIElement)((Component)this).GetComponent(typeof(GUITexture)) as GUITexture).HitTest(Input.GetTouch(i).position))
+			if(((GUITexture)GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(i).position))
 			{
 				// A click sound plays on press, and the load happens on release.
 				if(Input.GetTouch(i).phase==TouchPhase.Began)
 				{
-					((Component)this.SoundButton).GetComponent<AudioSource>().Play();
+					this.SoundButton.GetComponent<AudioSource>().Play();
 				}
 				if(Input.GetTouch(i).phase==TouchPhase.Ended)
 				{

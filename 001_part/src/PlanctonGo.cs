@@ -12,6 +12,6 @@ public class PlanctonGo : MonoBehaviour {
 	}
 	
 	public  void Update () {
-		((Component)this).transform.Translate(-Speed*Time.deltaTime,0,0);
+		transform.Translate(-Speed*Time.deltaTime,0,0);
 	}
 }

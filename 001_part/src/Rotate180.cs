@@ -12,22 +12,22 @@ public class Rotate180 : MonoBehaviour {
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
 		bool isTrue = true;
-		if(((Component)other).gameObject.tag=="Melc")
+		if(other.gameObject.tag=="Melc")
 		{
 			if(check==isTrue)
 			{
 				int y=180;
-				Quaternion rotation=((Component)other).gameObject.transform.rotation;
+				Quaternion rotation=other.gameObject.transform.rotation;
 				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
-				((Component)other).gameObject.transform.rotation=rotation;
+				other.gameObject.transform.rotation=rotation;
 				check=false;
 			}
 			else
 			{
 				int y=0;
-				Quaternion rotation=((Component)other).gameObject.transform.rotation;
+				Quaternion rotation=other.gameObject.transform.rotation;
 				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
-				((Component)other).gameObject.transform.rotation=rotation;
+				other.gameObject.transform.rotation=rotation;
 				check=true;
 			}
 		}

@@ -10,7 +10,7 @@ public class RotateMelc : MonoBehaviour {
 	/// On Melc contact, sets the assigned Melc's y angle to rot degrees.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((Component)other).gameObject.tag=="Melc")
+		if(other.gameObject.tag=="Melc")
 		{
 			int y=rot;
 			Quaternion rotation=Melc.transform.rotation;

@@ -9,7 +9,7 @@ public class Sketch : MonoBehaviour {
 	/// Spike hazard: player contact enables the failure screen.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Player")
+		if(other.GetComponent(typeof(Collider2D)).tag=="Player")
 		{
 			((LevelFaileds)this.LevelFailed.GetComponent(typeof(LevelFaileds))).enabled=true;
 		}

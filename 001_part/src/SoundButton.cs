@@ -15,14 +15,14 @@ public class SoundButton : MonoBehaviour {
 	public  void Update () {
 		int i = 0;
 		while (i<Input.touchCount) {
-			if(((GUIElement)((Component)this).GetComponent(typeof(GUITexture)) as GUITexture).HitTest(Input.GetTouch(i).position))
+			if(((GUITexture)GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(i).position))
 			{
 				if(Input.GetTouch(i).phase==TouchPhase.Ended)
 				{
 					Texture1.SetActive(false);
 					Texture2.SetActive(true);
-					((Component)d).GetComponent<AudioSource>().Play();
-					((Component)SettingSound).GetComponent<AudioSource>().Stop();
+					d.GetComponent<AudioSource>().Play();
+					SettingSound.GetComponent<AudioSource>().Stop();
 					// Requires the SoundGame singleton to exist, for example from an earlier
 					// scene.
 					SoundGame.control.e.GetComponent<AudioSource>().Stop();

@@ -15,10 +15,10 @@ public class SoundGame : MonoBehaviour {
 		if(control==null) control=this;
 		else
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 			return;
 		}
-		UnityEngine.Object.DontDestroyOnLoad(((Component)this).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(gameObject);
 	}
 	
 	public  void Start () {

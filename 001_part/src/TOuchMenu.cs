@@ -24,14 +24,14 @@ public class TOuchMenu : MonoBehaviour {
 		bool isTrue = true;
 		int i = 0;
 		while (i<Input.touchCount) {
-			if(((GUIElement)((Component)this).GetComponent(typeof(GUITexture)) as GUITexture).HitTest(Input.GetTouch(i).position))
+			if(((GUITexture)GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(i).position))
 			{
 				// Press shows the pressed texture and plays a click.
 				if(Input.GetTouch(i).phase==TouchPhase.Began)
 				{
 					Texture1.SetActive(false);
 					Texture2.SetActive(true);
-					((Component)Sound).GetComponent<AudioSource>().Play();
+					Sound.GetComponent<AudioSource>().Play();
 				}
 				// Release restores the normal texture, then runs every enabled action.
 				if(Input.GetTouch(i).phase==TouchPhase.Ended)

@@ -14,7 +14,7 @@ public class TouchOnGameObject : MonoBehaviour {
 			while (i<Input.touchCount) {
 				// The touch's screen position is taken into the world and must fall on this object's
 				// collider.
-				if(((Collider2D)((Component)this).GetComponent(typeof(Collider2D))).OverlapPoint(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position)))
+				if(((Collider2D)GetComponent(typeof(Collider2D))).OverlapPoint(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position)))
 				{
 					if(Input.GetTouch(i).phase==TouchPhase.Began)
 					{

@@ -9,7 +9,7 @@ public class TrigGoPlancton : MonoBehaviour {
 	/// Starts the plancton moving when the player enters this trigger.
 	/// </summary>
 	public  void OnTriggerEnter2D (Collider2D other) {
-		if(((((Component)((Component)other).GetComponent(typeof(Collider2D)))) as Collider2D).tag=="Player")
+		if(other.GetComponent(typeof(Collider2D)).tag=="Player")
 		{
 			((PlanctonGo)this.Plancton.GetComponent(typeof(PlanctonGo))).enabled=true;
 		}

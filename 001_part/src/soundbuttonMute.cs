@@ -23,7 +23,7 @@ public class soundbuttonMute : MonoBehaviour {
 		bool isTrue = true;
 		int i = 0;
 		while (i<Input.touchCount) {
-			if(((GUIElement)((Component)this).GetComponent(typeof(GUITexture)) as GUITexture).HitTest(Input.GetTouch(i).position))
+			if(((GUITexture)GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(i).position))
 			{
 				if(Sound==isTrue)
 				{
@@ -34,8 +34,8 @@ public class soundbuttonMute : MonoBehaviour {
 						{
 							Texture1.SetActive(false);
 							Texture2.SetActive(true);
-							((Component)this.SoundButton).GetComponent<AudioSource>().Play();
-							((Component)SettingSound).GetComponent<AudioSource>().mute=true;
+							this.SoundButton.GetComponent<AudioSource>().Play();
+							SettingSound.GetComponent<AudioSource>().mute=true;
 						}
 					}
 					if(!Check)
@@ -45,8 +45,8 @@ public class soundbuttonMute : MonoBehaviour {
 						{
 							Texture1.SetActive(true);
 							Texture2.SetActive(false);
-							((Component)this.SoundButton).GetComponent<AudioSource>().Play();
-							((Component)SettingSound).GetComponent<AudioSource>().mute=false;
+							this.SoundButton.GetComponent<AudioSource>().Play();
+							SettingSound.GetComponent<AudioSource>().mute=false;
 						}
 					}
 				}
@@ -59,8 +59,8 @@ public class soundbuttonMute : MonoBehaviour {
 						{
 							Texture1.SetActive(false);
 							Texture2.SetActive(true);
-							((Component)this.SoundButton).GetComponent<AudioSource>().Play();
-							((Component)MusicSource).GetComponent<AudioSource>().mute=true;
+							this.SoundButton.GetComponent<AudioSource>().Play();
+							MusicSource.GetComponent<AudioSource>().mute=true;
 						}
 					}
 					if(!Check)
@@ -69,8 +69,8 @@ public class soundbuttonMute : MonoBehaviour {
 						{
 							Texture1.SetActive(true);
 							Texture2.SetActive(false);
-							((Component)this.SoundButton).GetComponent<AudioSource>().Play();
-							((Component)MusicSource).GetComponent<AudioSource>().mute=false;
+							this.SoundButton.GetComponent<AudioSource>().Play();
+							MusicSource.GetComponent<AudioSource>().mute=false;
 						}
 					}
 				}
