@@ -15,7 +15,7 @@ public class Golden : MonoBehaviour {
 		// Only the player collects the coin.
 		if(col.GetComponent(typeof(Collider2D)).tag!="Player") return;
 		
-		((Score)Player.GetComponent(typeof(Score))).score=((Score)Player.GetComponent(typeof(Score))).score+1;
+		((Score)Player.GetComponent(typeof(Score))).score+=1;
 		Sound.GetComponent<AudioSource>().Play();
 		// Destroyed after scoring so it cannot be counted twice.
 		UnityEngine.Object.Destroy(gameObject);

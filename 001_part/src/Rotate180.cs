@@ -16,17 +16,15 @@ public class Rotate180 : MonoBehaviour {
 		{
 			if(check==isTrue)
 			{
-				int y=180;
 				Quaternion rotation=other.gameObject.transform.rotation;
-				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
+				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,180,rotation.eulerAngles.z);
 				other.gameObject.transform.rotation=rotation;
 				check=false;
 			}
 			else
 			{
-				int y=0;
 				Quaternion rotation=other.gameObject.transform.rotation;
-				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
+				rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,0,rotation.eulerAngles.z);
 				other.gameObject.transform.rotation=rotation;
 				check=true;
 			}

@@ -12,9 +12,8 @@ public class RotateMelc : MonoBehaviour {
 	public  void OnTriggerEnter2D (Collider2D other) {
 		if(other.gameObject.tag=="Melc")
 		{
-			int y=rot;
 			Quaternion rotation=Melc.transform.rotation;
-			rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,y,rotation.eulerAngles.z);
+			rotation.eulerAngles=new Vector3(rotation.eulerAngles.x,rot,rotation.eulerAngles.z);
 			Melc.transform.rotation=rotation;
 		}
 	}
