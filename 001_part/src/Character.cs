@@ -53,7 +53,7 @@ public class Character : MonoBehaviour {
 		// Camera follows only while the player is no more than 0.13 units behind it. For example,
 		// player x 4.0 and camera x 4.2 gives -0.2, so the camera holds still.
 		DifPositionCam=ppx-cpx;
-		if(!(DifPositionCam>=-0.13f))
+		if(DifPositionCam<-0.13f)
 		{
 			moveCam=false;
 		}
@@ -82,7 +82,7 @@ public class Character : MonoBehaviour {
 		// The background moves at camera speed so it stays fixed on screen.
 		MoveBack.transform.Translate(speedCam*Time.deltaTime,0,0);
 		// Once past CameraLimit, stopCam stays false for the rest of the scene.
-		if(!(cam.transform.position.x<=CameraLimit))
+		if(cam.transform.position.x>CameraLimit)
 		{
 			stopCam=false;
 		}
@@ -90,7 +90,7 @@ public class Character : MonoBehaviour {
 		while (i<Input.touchCount) {
 			// A jump needs a fresh touch, ground contact and the rateJump cooldown to have
 			// expired.
-			if(Input.GetTouch(i).phase==TouchPhase.Began&jump==isTrue&!(Time.time<=nextJump))
+			if(Input.GetTouch(i).phase==TouchPhase.Began&jump==isTrue&Time.time>nextJump)
 			{
 				nextJump=Time.time+rateJump;
 				// Jumping resumes motion after a Stars collision stopped the player.
@@ -107,7 +107,7 @@ public class Character : MonoBehaviour {
 			++i;
 		}
 		// Keyboard path, identical to the touch path.
-		if(Input.GetKeyDown(KeyCode.Space)&jump==isTrue&!(Time.time<=nextJump))
+		if(Input.GetKeyDown(KeyCode.Space)&jump==isTrue&Time.time>nextJump)
 		{
 			nextJump=Time.time+rateJump;
 			if(stopPlayer==isTrue)

@@ -16,7 +16,7 @@ public class TimeSpongeAnim : MonoBehaviour {
 	/// rateTime.
 	/// </summary>
 	public  void Update () {
-		if(!(Time.time<=time))
+		if(Time.time>time)
 		{
 			((Animator)Sponge.GetComponent(typeof(Animator))).enabled=true;
 			// The cast truncates the value, so it is a whole number of seconds.
